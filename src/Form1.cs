@@ -1,0 +1,127 @@
+using System;
+using System.Drawing;
+using System.Globalization;
+using System.Reflection;
+using System.Resources;
+using System.Windows.Forms;
+
+namespace WindowsApplication1
+{
+    public partial class Form1 : Form
+    {
+        public ConfDataStorage Config;
+        public AppOptions myAppOptions;
+        public CultureInfo ci;
+        public ResourceManager rm;
+        public bool closeBlock = false;
+        public bool Form2Open = false;
+        public MainThread mainThread;
+
+        public Form1()
+        {
+            InitializeComponent();
+            Config = new ConfDataStorage(this);
+            myAppOptions = new AppOptions();
+            ci = CultureInfo.CurrentUICulture;
+            rm = new ResourceManager("WindowsApplication1.Language", Assembly.GetExecutingAssembly());
+            toolStripStatusLabel2.Text = rm.GetString("DISCONNECTED", ci);
+            toolStripStatusLabel2.ForeColor = Color.Red;
+            mainThread = new MainThread(this);
+        }
+
+        public void nowaKonfiguracjaToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            clearControls(Controls);
+            comboBox2.SelectedIndex = 0;
+            comboBox3.SelectedIndex = 0;
+        }
+
+        private void clearControls(Control.ControlCollection controls)
+        {
+            foreach (Control c in controls)
+            {
+                if (c is TextBox)
+                {
+                    c.Text = "";
+                }
+                if (c is CheckBox)
+                {
+                    ((CheckBox)c).Checked = false;
+                }
+                clearControls(c.Controls);
+            }
+        }
+
+        private void checkBox23_CheckedChanged(object sender, EventArgs e)
+        {
+            label9.Enabled = checkBox23.Checked;
+            textBox11.Enabled = checkBox23.Checked;
+            checkBox21.Enabled = checkBox23.Checked;
+            checkBox22.Enabled = checkBox23.Checked;
+            groupBox9.Enabled = checkBox23.Checked;
+        }
+
+        /// <summary>
+        /// Remote slots 1-8 (checkBox33-40): green when a remote is stored, red when empty.
+        /// </summary>
+        public void updatePilotsStatus()
+        {
+            CheckBox[] pilots = { checkBox33, checkBox34, checkBox35, checkBox36, checkBox37, checkBox38, checkBox39, checkBox40 };
+            foreach (CheckBox pilot in pilots)
+            {
+                pilot.ForeColor = pilot.Checked ? Color.Green : Color.Red;
+            }
+        }
+
+        private void polaczZUklademToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (Form2Open == true)
+            {
+                return;
+            }
+            Form2 COMWindow = new Form2(this);
+            mainThread.setCOMWIndowHandler(COMWindow);
+            Form2Open = true;
+            COMWindow.Show();
+        }
+
+        private void rozlaczToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            mainThread.breakConnectionWithSystem();
+        }
+
+        private void button12_Click(object sender, EventArgs e)
+        {
+            if (Config.getDataFromForm() == true)
+            {
+                mainThread.startSendingDataToSystem();
+            }
+        }
+
+        private void button18_Click(object sender, EventArgs e)
+        {
+            mainThread.startReceivingData();
+        }
+
+        private void button1_Click(object sender, EventArgs e)
+        {
+            mainThread.startPilotProg((int)numericUpDown1.Value);
+        }
+
+        private void zakonczToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (closeBlock == true)
+            {
+                e.Cancel = true;
+                return;
+            }
+            mainThread.stopThread();
+            mainThread.closePort();
+        }
+    }
+}
