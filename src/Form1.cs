@@ -40,7 +40,8 @@ namespace WindowsApplication1
         {
             foreach (Control c in controls)
             {
-                if (c is TextBox)
+                // the exact type: a NumericUpDown holds a TextBox of its own
+                if (c.GetType() == typeof(TextBox))
                 {
                     c.Text = "";
                 }

@@ -37,6 +37,7 @@ namespace WindowsApplication1.Tests
                 {
                     Assert.Equal("", f.textBox2.Text);
                     Assert.Equal("", f.textBox28.Text);
+                    Assert.Equal("1", f.numericUpDown1.Text);
                     Assert.False(f.checkBox5.Checked);
                     Assert.False(f.checkBox40.Checked);
                     Assert.False(f.checkBox23.Checked);
