@@ -967,7 +967,7 @@ namespace WindowsApplication1
                     GUI.checkBox39.Checked = false;
                 }
 
-                if ((receive_buffer[145] != 0) && (receive_buffer[146] != 0) && (receive_buffer[147] != 0) && (receive_buffer[148] != 0))
+                if ((receive_buffer[145] != 0) || (receive_buffer[146] != 0) || (receive_buffer[147] != 0) || (receive_buffer[148] != 0))
                 {
                     GUI.checkBox40.Checked = true;
                 }

@@ -98,9 +98,17 @@ namespace WindowsApplication1.Tests
                     {
                         continue;
                     }
+                    try
+                    {
+                        box.BeginInvoke(new MethodInvoker(box.Close));
+                    }
+                    catch (InvalidOperationException)
+                    {
+                        seen.Remove(box);
+                        continue;
+                    }
                     FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                     lock (boxes) boxes.Add(box.Text + ": " + text.GetValue(box));
-                    box.BeginInvoke(new MethodInvoker(box.Close));
                 }
             }
         }
