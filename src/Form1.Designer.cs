@@ -31,6 +31,8 @@ namespace WindowsApplication1
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.plikToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.nowaKonfiguracjaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.otworzKonfiguracjeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.zapiszKonfiguracjeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.zakonczToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.urzadzenieToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.polaczZUklademToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -181,6 +183,8 @@ namespace WindowsApplication1
             // 
             this.plikToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.nowaKonfiguracjaToolStripMenuItem,
+            this.otworzKonfiguracjeToolStripMenuItem,
+            this.zapiszKonfiguracjeToolStripMenuItem,
             this.zakonczToolStripMenuItem});
             this.plikToolStripMenuItem.Text = "&File";
             // 
@@ -188,6 +192,16 @@ namespace WindowsApplication1
             // 
             this.nowaKonfiguracjaToolStripMenuItem.Text = "&New configuration";
             this.nowaKonfiguracjaToolStripMenuItem.Click += new System.EventHandler(this.nowaKonfiguracjaToolStripMenuItem_Click);
+            // 
+            // otworzKonfiguracjeToolStripMenuItem
+            // 
+            this.otworzKonfiguracjeToolStripMenuItem.Text = "&Open configuration...";
+            this.otworzKonfiguracjeToolStripMenuItem.Click += new System.EventHandler(this.otworzKonfiguracjeToolStripMenuItem_Click);
+            // 
+            // zapiszKonfiguracjeToolStripMenuItem
+            // 
+            this.zapiszKonfiguracjeToolStripMenuItem.Text = "&Save configuration...";
+            this.zapiszKonfiguracjeToolStripMenuItem.Click += new System.EventHandler(this.zapiszKonfiguracjeToolStripMenuItem_Click);
             // 
             // zakonczToolStripMenuItem
             // 
@@ -309,24 +323,28 @@ namespace WindowsApplication1
             this.radioButton1.Location = new System.Drawing.Point(10, 20);
             this.radioButton1.Size = new System.Drawing.Size(68, 20);
             this.radioButton1.Text = "Orange";
+            this.radioButton1.CheckedChanged += new System.EventHandler(this.radioButton_CheckedChanged);
             // 
             // radioButton2
             // 
             this.radioButton2.Location = new System.Drawing.Point(80, 20);
             this.radioButton2.Size = new System.Drawing.Size(68, 20);
             this.radioButton2.Text = "Era";
+            this.radioButton2.CheckedChanged += new System.EventHandler(this.radioButton_CheckedChanged);
             // 
             // radioButton4
             // 
             this.radioButton4.Location = new System.Drawing.Point(150, 20);
             this.radioButton4.Size = new System.Drawing.Size(68, 20);
             this.radioButton4.Text = "Plus";
+            this.radioButton4.CheckedChanged += new System.EventHandler(this.radioButton_CheckedChanged);
             // 
             // radioButton5
             // 
             this.radioButton5.Location = new System.Drawing.Point(220, 20);
             this.radioButton5.Size = new System.Drawing.Size(68, 20);
             this.radioButton5.Text = "Play";
+            this.radioButton5.CheckedChanged += new System.EventHandler(this.radioButton_CheckedChanged);
             // 
             // radioButton6
             // 
@@ -1072,6 +1090,8 @@ namespace WindowsApplication1
         public System.Windows.Forms.MenuStrip menuStrip1;
         public System.Windows.Forms.ToolStripMenuItem plikToolStripMenuItem;
         public System.Windows.Forms.ToolStripMenuItem nowaKonfiguracjaToolStripMenuItem;
+        public System.Windows.Forms.ToolStripMenuItem otworzKonfiguracjeToolStripMenuItem;
+        public System.Windows.Forms.ToolStripMenuItem zapiszKonfiguracjeToolStripMenuItem;
         public System.Windows.Forms.ToolStripMenuItem zakonczToolStripMenuItem;
         public System.Windows.Forms.ToolStripMenuItem urzadzenieToolStripMenuItem;
         public System.Windows.Forms.ToolStripMenuItem polaczZUklademToolStripMenuItem;

@@ -1,8 +1,10 @@
 using System;
 using System.Drawing;
 using System.Globalization;
+using System.IO;
 using System.Reflection;
 using System.Resources;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 
 namespace WindowsApplication1
@@ -107,6 +109,91 @@ namespace WindowsApplication1
         private void button1_Click(object sender, EventArgs e)
         {
             mainThread.startPilotProg((int)numericUpDown1.Value);
+        }
+
+        private void zapiszKonfiguracjeToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            using (SaveFileDialog dialog = new SaveFileDialog())
+            {
+                if (dialog.ShowDialog() == DialogResult.OK)
+                {
+                    saveConfiguration(dialog.FileName);
+                }
+            }
+        }
+
+        public void saveConfiguration(string fileName)
+        {
+            if (Config.getDataFromForm() == true)
+            {
+                using (FileStream file = File.Create(fileName))
+                {
+                    new BinaryFormatter().Serialize(file, Config);
+                }
+            }
+        }
+
+        private void otworzKonfiguracjeToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            using (OpenFileDialog dialog = new OpenFileDialog())
+            {
+                if (dialog.ShowDialog() == DialogResult.OK)
+                {
+                    openConfiguration(dialog.FileName);
+                }
+            }
+        }
+
+        public void openConfiguration(string fileName)
+        {
+            ConfDataStorage opened;
+            try
+            {
+                using (FileStream file = File.OpenRead(fileName))
+                {
+                    opened = (ConfDataStorage)new BinaryFormatter().Deserialize(file);
+                }
+            }
+            catch (Exception err)
+            {
+                MessageBox.Show(err.Message, rm.GetString("ERROR", ci), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            opened.resoreFormContex(this);
+            Config = opened;
+            // putDataToForm only ever checks boxes, so the form is emptied first
+            nowaKonfiguracjaToolStripMenuItem_Click(this, EventArgs.Empty);
+            Config.putDataToForm();
+        }
+
+        /// <summary>
+        /// The operator buttons put the operator's SMS centre number into textBox1: the Polish
+        /// number under a Polish culture. radioButton6 (Other) leaves it for typing.
+        /// </summary>
+        private void radioButton_CheckedChanged(object sender, EventArgs e)
+        {
+            RadioButton chosen = (RadioButton)sender;
+            if (chosen.Checked == false)
+            {
+                return;
+            }
+            bool polish = (ci.TwoLetterISOLanguageName == "pl");
+            if (chosen == radioButton1)
+            {
+                textBox1.Text = polish ? Config.PL_CENTRUM_ORANGE : Config.CENTRUM_ORANGE;
+            }
+            if (chosen == radioButton2)
+            {
+                textBox1.Text = polish ? Config.PL_CENTRUM_ERA : Config.CENTRUM_ERA;
+            }
+            if (chosen == radioButton4)
+            {
+                textBox1.Text = polish ? Config.PL_CENTRUM_PLUS : Config.CENTRUM_PLUS;
+            }
+            if (chosen == radioButton5)
+            {
+                textBox1.Text = polish ? Config.PL_CENTRUM_PLAY : Config.CENTRUM_PLAY;
+            }
         }
 
         private void zakonczToolStripMenuItem_Click(object sender, EventArgs e)
