@@ -227,14 +227,16 @@ namespace WindowsApplication1
                 {
 
                     // The incommingData handler is detached for the whole send, so this loop reads
-                    // the ACK directly with ReadByte. It waits for the byte value 97 and gives up
-                    // after 40 tries of 100 ms each, plus however long each ReadByte blocks.
+                    // the ACK directly with ReadByte, once a byte has come. It waits for a new byte
+                    // value 97 and gives up after 40 tries of 100 ms each.
                     if (waitForACK == true) //URZADZNIEE CZEKA NA ACK
                     {
                         timeOutCounter = 0;
+                        connectionByte = 0;
                         while (connectionByte != 97)
                         {
-                            connectionByte = (byte)rs232.ReadByte();
+                            if (rs232.BytesToRead > 0)
+                                connectionByte = (byte)rs232.ReadByte();
                             timeOutCounter++;
                             Thread.Sleep(100);
                             if (timeOutCounter >= 40)

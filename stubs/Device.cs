@@ -1,7 +1,8 @@
 // Stand-in for the GSM alarm device on COM1, for machines with no device and no serial hardware.
 // It speaks the protocol as MainThread speaks it and keeps the device's 1686-byte memory in the
 // layout that ConfDataStorage reads back: settings at 0-149, three 512-byte text pages at 150,
-// 662 and 1174. Tests may read and set Memory and see the bytes it Received.
+// 662 and 1174. Tests may read and set Memory, see the bytes it Received, and set Noise to have the
+// next payload byte arrive with one bit flipped, as on a noisy line, so that the checksum fails.
 using System;
 using System.Collections.Generic;
 using System.IO.Ports;
@@ -16,6 +17,7 @@ namespace Stubs
 
         public readonly byte[] Memory = new byte[1686];
         public readonly List<byte> Received = new List<byte>();
+        public bool Noise = false;
 
         private const byte CONNECTION_BYTE = 10;
         private const byte CONNECTED = 98;
@@ -112,6 +114,11 @@ namespace Stubs
         /// </summary>
         private void takeSent(byte b)
         {
+            if (Noise && !inHeader)
+            {
+                b ^= 1;
+                Noise = false;
+            }
             part.Add(b);
             if (inHeader)
             {

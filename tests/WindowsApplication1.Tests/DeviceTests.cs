@@ -168,6 +168,15 @@ namespace WindowsApplication1.Tests
                     Assert.Equal(3, f.comboBox3.SelectedIndex);
                     Assert.Equal("Last text", f.textBox28.Text);
                 });
+
+                // a checksum that the device refuses is an error, not a sent configuration
+                app.ClearBoxes();
+                lock (Device.Instance) Device.Instance.Noise = true;
+                app.Do(f => { f.textBox2.Text = "48999888777"; f.button12.PerformClick(); });
+                app.WaitForBox("ERROR", "THREAD_MESSAGE_5");
+                Assert.DoesNotContain(app.Message("SUCCESS") + ": " + app.Message("THREAD_MESSAGE_6"), app.Boxes());
+                Assert.Equal("+48111222333", get(17, 17));
+                Assert.Equal(app.Message("DISCONNECTED"), app.Get(f => f.toolStripStatusLabel2.Text));
             }
         }
 
