@@ -176,7 +176,7 @@ namespace WindowsApplication1.Tests
                 app.WaitForBox("ERROR", "THREAD_MESSAGE_5");
                 Assert.DoesNotContain(app.Message("SUCCESS") + ": " + app.Message("THREAD_MESSAGE_6"), app.Boxes());
                 Assert.Equal("+48111222333", get(17, 17));
-                Assert.Equal(app.Message("DISCONNECTED"), app.Get(f => f.toolStripStatusLabel2.Text));
+                App.WaitFor(() => app.Get(f => f.toolStripStatusLabel2.Text) == app.Message("DISCONNECTED"), "Not connected");
             }
         }
 
