@@ -122,6 +122,10 @@ namespace WindowsApplication1.Tests
             ui.Join(10000);
             Thread.Sleep(300);
             stopping = true;
+            // libgdiplus frees fonts on the finalizer thread and is not safe beside a drawing
+            // thread, so the finalizers run here, between two windows
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
         }
     }
 }
