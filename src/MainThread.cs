@@ -89,7 +89,7 @@ namespace WindowsApplication1
             while (threadCond == true)
             {
                 // Each pass of the loop sleeps 100 ms, so every counter below counts roughly
-                // tenths of a second, plus any time spent blocked in serial reads or message
+                // tenths of a second, plus any time spent blocked in serial writes or message
                 // boxes.
                 Thread.Sleep(100); //CZEKA ZEBY NIE ZAMULAC BAZSTRADY 
                 if (waitForConnection == true) //JESLI ZADANO POLACZENIA Z UKLADEM TO CZEKAMY NA JAKAS REAKCJE W PRZECIWNYM RAZIE PRZERYWAMY OCZEKIWANIE UPLYWA CZAS I PODAJEMY KOMUNIKAT ZE NIE MA ODPOWIEDZI ZWROTNEJ
