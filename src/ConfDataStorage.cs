@@ -622,17 +622,17 @@ namespace WindowsApplication1
             if ((bajty_configu_do_wyslania[0] & 4) != 0) GUI.checkBox17.Checked = true;
         }
 
-        public void resoreFormContex(Form1 a)
+        public void restoreFormContext(Form1 a)
         {
             GUI = a;
         }
 
         public void parseDataToForm(String data)
         {
-            GUI.Invoke(new MethodInvoker(changeFormFromItherThread));
+            GUI.Invoke(new MethodInvoker(changeFormFromOtherThread));
         }
 
-        private void changeFormFromItherThread()
+        private void changeFormFromOtherThread()
         {
             Object thisObject = new Object();
             EventArgs args = new EventArgs();

@@ -83,7 +83,7 @@ namespace WindowsApplication1
                 return;
             }
             Form2 COMWindow = new Form2(this);
-            mainThread.setCOMWIndowHandler(COMWindow);
+            mainThread.setCOMWindowHandler(COMWindow);
             Form2Open = true;
             COMWindow.Show();
         }
@@ -159,7 +159,7 @@ namespace WindowsApplication1
                 MessageBox.Show(err.Message, rm.GetString("ERROR", ci), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-            opened.resoreFormContex(this);
+            opened.restoreFormContext(this);
             Config = opened;
             // putDataToForm only ever checks boxes, so the form is emptied first
             nowaKonfiguracjaToolStripMenuItem_Click(this, EventArgs.Empty);

@@ -33,7 +33,7 @@ namespace WindowsApplication1
         private int inputData_ind;
         private bool threadCond;
         private bool waitForConnection = false;
-        private int waitForCOnnectionCounter = 0;
+        private int waitForConnectionCounter = 0;
         private byte connectionByte = 0;
         public byte connectionStatus=0;
         Thread runningThread;
@@ -63,7 +63,7 @@ namespace WindowsApplication1
             waitForConnectionACK = false;
             connectionACKTimeOut = 0;
             waitForConnection = false;
-            waitForCOnnectionCounter = 0;
+            waitForConnectionCounter = 0;
             connectionByte = 0;
             connectionStatus = 0;
             HomeCRC[0] = 0;
@@ -74,7 +74,7 @@ namespace WindowsApplication1
             runningThread.Start();
         }
 
-        public void setCOMWIndowHandler(Form2 b)
+        public void setCOMWindowHandler(Form2 b)
         {
             COMWindow = b;
         }
@@ -94,13 +94,13 @@ namespace WindowsApplication1
                 Thread.Sleep(100); //CZEKA ZEBY NIE ZAMULAC BAZSTRADY 
                 if (waitForConnection == true) //JESLI ZADANO POLACZENIA Z UKLADEM TO CZEKAMY NA JAKAS REAKCJE W PRZECIWNYM RAZIE PRZERYWAMY OCZEKIWANIE UPLYWA CZAS I PODAJEMY KOMUNIKAT ZE NIE MA ODPOWIEDZI ZWROTNEJ
                 {
-                    waitForCOnnectionCounter++;
+                    waitForConnectionCounter++;
                     // The handshake gives up after 200 passes, about 20 s. The COM window bar
                     // shows counter / 2, so it climbs 0..99; for example, pass 150 shows 75.
-                    if (waitForCOnnectionCounter < 200)
+                    if (waitForConnectionCounter < 200)
                     {
-                        UpdateProgerssBar(waitForCOnnectionCounter / 2);
-                        // connectionByte is filled by incommingData on the port's event thread.
+                        UpdateProgressBar(waitForConnectionCounter / 2);
+                        // connectionByte is filled by incomingData on the port's event thread.
                         // Once it equals CONNECTION_BYTE, the reply is sent once, and
                         // waitForConnectionACK stops it from being sent again on later passes.
                         if ((connectionByte == CONNECTION_BYTE) && (waitForConnectionACK == false))
@@ -122,8 +122,8 @@ namespace WindowsApplication1
                         MainWindow.closeBlock = false;
                         changeButton12Enable(true);
                         TopMostMessageBox.Show(rm.GetString("THREAD_MESSAGE_1", MainWindow.ci), rm.GetString("ERROR", MainWindow.ci), MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                        UpdateProgerssBar(0);
-                        waitForCOnnectionCounter = 0;
+                        UpdateProgressBar(0);
+                        waitForConnectionCounter = 0;
                         waitForConnection = false;
                         connectionByte = 0;
                         UpdateCOMWindowStatus(rm.GetString("DISCONNECTED", MainWindow.ci));
@@ -148,9 +148,9 @@ namespace WindowsApplication1
                             MainWindow.closeBlock = false;
                             changeButton12Enable(true);    
                             TopMostMessageBox.Show(rm.GetString("THREAD_MESSAGE_1", MainWindow.ci), "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                            UpdateProgerssBar(0);
+                            UpdateProgressBar(0);
                             waitForConnection = false;
-                            waitForCOnnectionCounter = 0;
+                            waitForConnectionCounter = 0;
                             connectionByte = 0;
                             UpdateCOMWindowStatus(rm.GetString("DISCONNECTED", MainWindow.ci));
                             UpdateMainWindowStatus(rm.GetString("DISCONNECTED", MainWindow.ci));
@@ -170,11 +170,11 @@ namespace WindowsApplication1
                         MainWindow.closeBlock = false;
                         changeButton12Enable(true);
                         TopMostMessageBox.Show(rm.GetString("THREAD_MESSAGE_2", MainWindow.ci), rm.GetString("SUCCESS", MainWindow.ci), MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                        UpdateProgerssBar(0);
+                        UpdateProgressBar(0);
                         waitForConnection = false;
                         UpdateCOMWindowStatus(rm.GetString("CONNECTED", MainWindow.ci));
                         UpdateMainWindowStatus(rm.GetString("CONNECTED", MainWindow.ci));
-                        CloseCOMWIndow();
+                        CloseCOMWindow();
                         waitForConnectionACK = false;
                         connectionStatus = 1;
 
@@ -226,7 +226,7 @@ namespace WindowsApplication1
                 if (sendingData == true) //JESLI URZADZENIE TRANSMITUJE DANE
                 {
 
-                    // The incommingData handler is detached for the whole send, so this loop reads
+                    // The incomingData handler is detached for the whole send, so this loop reads
                     // the ACK directly with ReadByte, once a byte has come. It waits for a new byte
                     // value 97 and gives up after 40 tries of 100 ms each.
                     if (waitForACK == true) //URZADZNIEE CZEKA NA ACK
@@ -255,7 +255,7 @@ namespace WindowsApplication1
                                 }
                                 MainWindow.closeBlock = false;
                                 changeButton12Enable(true);
-                                UpdateProgerssBar(0);
+                                UpdateProgressBar(0);
                                 waitForConnection = false;
                                 UpdateCOMWindowStatus(rm.GetString("DISCONNECTED", MainWindow.ci));
                                 UpdateMainWindowStatus(rm.GetString("DISCONNECTED", MainWindow.ci));
@@ -280,7 +280,7 @@ namespace WindowsApplication1
                             UpdateMainWindowStatus(rm.GetString("CONNECTED", MainWindow.ci));
                             UpdateMainWindowProgressBar(0);
                             TopMostMessageBox.Show(rm.GetString("THREAD_MESSAGE_6", MainWindow.ci), rm.GetString("SUCCESS", MainWindow.ci), MessageBoxButtons.OK, MessageBoxIcon.Warning);    
-                            rs232.DataReceived += new SerialDataReceivedEventHandler(incommingData);                               
+                            rs232.DataReceived += new SerialDataReceivedEventHandler(incomingData);                               
                             connectionByte = 0;
                             sendingData = false;
                         }                        
@@ -784,7 +784,7 @@ namespace WindowsApplication1
                         changeButton12Enable(true);
                         MainWindow.closeBlock = false;
                         TopMostMessageBox.Show(rm.GetString("THREAD_MESSAGE_7", MainWindow.ci), rm.GetString("ERROR", MainWindow.ci), MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                        UpdateProgerssBar(0);
+                        UpdateProgressBar(0);
                         waitForConnection = false;
                         UpdateMainWindowStatus(rm.GetString("DISCONNECTED", MainWindow.ci));
                         UpdateMainWindowProgressBar(0);
@@ -905,7 +905,7 @@ namespace WindowsApplication1
         {
             if (MainWindow.toolStrip1.InvokeRequired == true)
             {
-                ButtonBlinkDelagete d = new ButtonBlinkDelagete(changeBlink);
+                ButtonBlinkDelegate d = new ButtonBlinkDelegate(changeBlink);
                 if (MainWindow.Disposing == true) { return; }
                 if (MainWindow.IsDisposed == true) { return; }
                 try
@@ -940,7 +940,7 @@ namespace WindowsApplication1
         {
             if (MainWindow.button12.InvokeRequired == true)
             {
-                ButtonEnableDelagete d = new ButtonEnableDelagete(changeButton12Enable);
+                ButtonEnableDelegate d = new ButtonEnableDelegate(changeButton12Enable);
                 MainWindow.Invoke(d, new object[] { val });
             }
             else
@@ -956,7 +956,7 @@ namespace WindowsApplication1
         /// Does nothing when the COM window is not open, so the handshake can report progress
         /// without that form.
         /// </summary>
-        private void UpdateProgerssBar(int value)
+        private void UpdateProgressBar(int value)
         {
             if (MainWindow.Form2Open == false)
             {
@@ -965,7 +965,7 @@ namespace WindowsApplication1
                 if (COMWindow.progressBar1.InvokeRequired == true) //JESLI WYMAGANE DELEGOWANIE URUCHAMIAMY WATEK GŁÓWNY I URUCHAMIAMY METODĘ NA WATKU GŁÓWNYM
                 {
                     //USTAWIAMY DELEGATA JAKO WSKADZNIK NA NASZĄ METODĘ
-                    IntParameterDelegate d = new IntParameterDelegate(UpdateProgerssBar);
+                    IntParameterDelegate d = new IntParameterDelegate(UpdateProgressBar);
                     //URUCHAMIAMY W WATKU PRZY UŻYCIU DELEGATA
                     COMWindow.Invoke(d, new object[] { value });
                 }
@@ -1043,14 +1043,14 @@ namespace WindowsApplication1
             }
         }
 
-        private void CloseCOMWIndow()
+        private void CloseCOMWindow()
         {                              
          // Checks the COM window but marshals through MainWindow, which works because both forms
          // share the UI thread.
          if (COMWindow.InvokeRequired == true)
             {
                 //USTAWIAMY DELEGATA JAKO WSKADZNIK NA NASZĄ METODĘ
-                NoParamDelegate d = new NoParamDelegate(CloseCOMWIndow);
+                NoParamDelegate d = new NoParamDelegate(CloseCOMWindow);
                 //URUCHAMIAMY W WATKU PRZY UŻYCIU DELEGATA
                 MainWindow.Invoke(d, new object[] { });
             }
@@ -1070,7 +1070,7 @@ namespace WindowsApplication1
             MainWindow.closeBlock = true;
             COMWindow.COMcloseBlock = true;
             waitForConnection = true;
-            waitForCOnnectionCounter = 0;
+            waitForConnectionCounter = 0;
             connectionACKTimeOut = 0;
         }
 
@@ -1087,7 +1087,7 @@ namespace WindowsApplication1
             rs232.Open();
             // The handler is attached here and is detached and reattached only around the send
             // sequence.
-            rs232.DataReceived += new SerialDataReceivedEventHandler(incommingData);
+            rs232.DataReceived += new SerialDataReceivedEventHandler(incomingData);
         }
 
         public void breakConnectionWithSystem()
@@ -1168,7 +1168,7 @@ namespace WindowsApplication1
                 dataFieldNum = 1;
                 senderState = 1;
                 HomeCRC[0] = 0;
-                rs232.DataReceived -= new SerialDataReceivedEventHandler(incommingData);   
+                rs232.DataReceived -= new SerialDataReceivedEventHandler(incomingData);   
                 UpdateMainWindowStatus(rm.GetString("THREAD_MESSAGE_13",MainWindow.ci));
                 rs232.Write("z"); //PODAJEMY WYSSANIE DANYCH NA UKLAD                
             }
@@ -1198,7 +1198,7 @@ namespace WindowsApplication1
                     MainWindow.Config.receive_buffer[i] = 0;                
                 }
                 // The flags are set after the request byte is written. Bytes that arrive before
-                // receivingData becomes true are not copied by incommingData.
+                // receivingData becomes true are not copied by incomingData.
                 rs232.Write("o");
                 receivingDataCounter = 0;
                 receivingData = true;
@@ -1225,14 +1225,14 @@ namespace WindowsApplication1
        /// </summary>
        public void rs232CleanUpAll()
        {
-           waitForCOnnectionCounter = 0;
+           waitForConnectionCounter = 0;
            waitForConnection = false;
            connectionByte = 0;
            sendingData = false;
            receivingData = false;
            waitForACK = false;
            waitForConnectionACK = false;
-           waitForCOnnectionCounter = 0;
+           waitForConnectionCounter = 0;
            waitForConnection = false;
            HomeCRC[0] = 0;
            UpdateMainWindowStatus(rm.GetString("DISCONNECTED" ,MainWindow.ci));
@@ -1247,7 +1247,7 @@ namespace WindowsApplication1
         /// <summary>
         /// Runs on the SerialPort event thread, not the UI thread or the run loop.
         /// </summary>
-        private void incommingData(object sender, SerialDataReceivedEventArgs e)
+        private void incomingData(object sender, SerialDataReceivedEventArgs e)
         {
 
             if (receivingData == true)
@@ -1286,9 +1286,9 @@ namespace WindowsApplication1
         {
         }
 
-        private delegate void ButtonBlinkDelagete(bool val);
+        private delegate void ButtonBlinkDelegate(bool val);
         private delegate void AlwaysOnTopDelegate(bool val);
-        private delegate void ButtonEnableDelagete(bool val);
+        private delegate void ButtonEnableDelegate(bool val);
         private delegate void SetTextCallback(string text);
         private delegate void IntParameterDelegate(int value);
         private delegate void StringParameterDelegate(String value);
