@@ -84,9 +84,9 @@ namespace WindowsApplication1
 
 
 
-        public ConfDataStorage(Form1 a)
+        public ConfDataStorage(Form1 mainWindow)
         {
-            this.GUI = a;
+            this.GUI = mainWindow;
         }
 
         public Boolean checkDataOnForm()
@@ -622,9 +622,9 @@ namespace WindowsApplication1
             if ((bajty_configu_do_wyslania[0] & 4) != 0) GUI.checkBox17.Checked = true;
         }
 
-        public void restoreFormContext(Form1 a)
+        public void restoreFormContext(Form1 mainWindow)
         {
-            GUI = a;
+            GUI = mainWindow;
         }
 
         public void parseDataToForm(String data)

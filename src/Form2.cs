@@ -13,10 +13,10 @@ namespace WindowsApplication1
         public bool COMcloseBlock = false;
         private Form1 MainWindow;
 
-        public Form2(Form1 a)
+        public Form2(Form1 mainWindow)
         {
             InitializeComponent();
-            MainWindow = a;
+            MainWindow = mainWindow;
             toolStripStatusLabel2.Text = MainWindow.rm.GetString("DISCONNECTED", MainWindow.ci);
             toolStripStatusLabel2.ForeColor = Color.Red;
             comboBox1.Items.AddRange(SerialPort.GetPortNames());

@@ -55,11 +55,11 @@ namespace WindowsApplication1
         /// <summary>
         /// METODY
         /// </summary>
-        public MainThread(Form1 a)
+        public MainThread(Form1 mainWindow)
         {    
             inputData_ind = 0;
             dataFieldNum = 1;
-            this.MainWindow = a;
+            this.MainWindow = mainWindow;
             waitForConnectionACK = false;
             connectionACKTimeOut = 0;
             waitForConnection = false;
@@ -74,9 +74,9 @@ namespace WindowsApplication1
             runningThread.Start();
         }
 
-        public void setCOMWindowHandler(Form2 b)
+        public void setCOMWindowHandler(Form2 comWindow)
         {
-            COMWindow = b;
+            COMWindow = comWindow;
         }
 
         public void run()
