@@ -295,7 +295,7 @@ namespace WindowsApplication1
                 }
                 else
                 {
-                    jezyk_do_wyslania[0] = (byte)0;
+                    jezyk_do_wyslania[0] = 0;
                 }
 
                 nr_BadanieStanuKonta = GUI.textBox11.Text;
@@ -634,10 +634,7 @@ namespace WindowsApplication1
 
         private void changeFormFromOtherThread()
         {
-            Object thisObject = new Object();
-            EventArgs args = new EventArgs();
-
-            GUI.nowaKonfiguracjaToolStripMenuItem_Click(thisObject, args);
+            GUI.nowaKonfiguracjaToolStripMenuItem_Click(this, EventArgs.Empty);
 
             try
             {
@@ -999,7 +996,7 @@ namespace WindowsApplication1
             catch (Exception e)
             {
                 MessageBox.Show(GUI.rm.GetString("CONF_DATA_2", GUI.ci) + e.Message + " " + e, GUI.rm.GetString("ERROR", GUI.ci), MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                GUI.nowaKonfiguracjaToolStripMenuItem_Click(thisObject, args);
+                GUI.nowaKonfiguracjaToolStripMenuItem_Click(this, EventArgs.Empty);
             }
         }
     }

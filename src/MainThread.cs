@@ -106,8 +106,7 @@ namespace WindowsApplication1
                         if ((connectionByte == CONNECTION_BYTE) && (waitForConnectionACK == false))
                         {
                             ASCIIEncoding encoding = new ASCIIEncoding();
-                            byte[] bufor = new byte[1];
-                            bufor = encoding.GetBytes("a");
+                            byte[] bufor = encoding.GetBytes("a");
                             rs232.BaseStream.Write(bufor, 0, 1);
                             rs232.BaseStream.Flush();
                             waitForConnectionACK = true;
@@ -555,10 +554,8 @@ namespace WindowsApplication1
                         if (senderState == 1)
                         {
                             Thread.Sleep(wait_1);
-                            ASCIIEncoding encoding = new ASCIIEncoding();
                             // The mask field always has a fixed length of 4, so maski_do_wyslania
                             // must hold at least 4 bytes.
-                            byte[] temp = MainWindow.Config.maski_do_wyslania;                          
                             byte[] bufor = new byte[2];
                             bufor[0] = 10;
                             bufor[1] = 4;
@@ -581,7 +578,6 @@ namespace WindowsApplication1
                         if (senderState == 1)
                         {
                             Thread.Sleep(wait_1);
-                            ASCIIEncoding encoding = new ASCIIEncoding();                           
                             byte[] bufor = new byte[2];
                             bufor[0] = 10;
                             bufor[1] = 8;
@@ -775,7 +771,7 @@ namespace WindowsApplication1
                         receivingDataCounter = 1;
                     }
 
-                    UpdateMainWindowProgressBar((int)((float)(receivingDataCounter * 100) / 1686));
+                    UpdateMainWindowProgressBar(receivingDataCounter * 100 / 1686);
                     // The read fails after 120 passes, about 12 s, if fewer than 1686 bytes have
                     // been counted. When the count is reached, recString is parsed into the form
                     // and the UI is unlocked.
