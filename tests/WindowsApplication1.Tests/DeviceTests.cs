@@ -9,7 +9,8 @@ using Xunit;
 namespace WindowsApplication1.Tests
 {
     /// <summary>
-    /// The device jobs through Form1 as the program joins it, with the stand-in in stubs/ as the device.
+    /// Connect, read, send, remote programming and disconnect through Form1, with the stand-in in
+    /// stubs/ as the device.
     /// </summary>
     public class DeviceTests
     {
@@ -216,7 +217,7 @@ namespace WindowsApplication1.Tests
         }
 
         [Fact]
-        public void JobsWhileNotConnectedAndAnUnknownPortAreRefused()
+        public void RequestsWhileNotConnectedAndAnUnknownPortAreRefused()
         {
             using (App app = new App())
             {
